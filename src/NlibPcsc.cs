@@ -167,5 +167,78 @@ namespace CardManager4
 
             return rv;
         }
+
+        /// <summary>
+        /// Names of the connected readers; names is never null, an empty array on any failure.
+        /// </summary>
+        unsafe public static Int32 ListReaders(out string[] names, out string cErr)
+        {
+            Int32 rv = SP_LOAD_LIBRARY_FAIL;
+            IntPtr rData = IntPtr.Zero;
+            UInt32 nrReaders = 0;
+
+            names = new string[0];
+
+            try
+            {
+                rv = nPcscListReaders(ref rData, ref nrReaders);
+                if ((rv == SP_OK) && (rData != IntPtr.Zero))
+                {
+                    string[] tempNames = new string[nrReaders];
+                    for (int i = 0; i < (int)nrReaders; i++)
+                    {
+                        tempNames[i] = Marshal.PtrToStringAnsi(rData + (i * MAX_READER_NAME_LEN));
+                    }
+                    nFreeData(rData);
+                    names = tempNames;
+                }
+            }
+            catch
+            {
+                rv = SP_MEMORY;
+            }
+
+            cErr = lastErrorText();
+
+            return rv;
+        }
+
+        /// <summary>
+        /// Reads the card in the reader; the ref values change and the out values are filled only
+        /// on SP_OK, otherwise they stay empty (never null).
+        /// </summary>
+        unsafe public static Int32 GetCard(string rName, ref int cType, out byte[] cIntNr, out string cNr,
+            ref int secureVer, ref int commonVer, out string cErr)
+        {
+            Int32 rv = SP_LOAD_LIBRARY_FAIL;
+            PCSCCard tCard = new PCSCCard();
+
+            cIntNr = new byte[0];
+            cNr = "";
+            cErr = "";
+
+            try
+            {
+                rv = nPcscGetCardData(rName, ref tCard);
+                if (rv == SP_OK)
+                {
+                    cType = tCard.type;
+                    byte[] iNr = new byte[CARD_INTERNAL_NR_LEN];
+                    Marshal.Copy((IntPtr)tCard.iNr, iNr, 0, CARD_INTERNAL_NR_LEN);
+                    cIntNr = iNr;
+                    cNr = new string((sbyte*)tCard.nr, 0, MAX_CARD_NR_LEN).Split('\0')[0];
+                    secureVer = tCard.secureVer;
+                    commonVer = tCard.commonVer;
+                }
+
+                cErr = lastErrorText();
+            }
+            catch (Exception ex)
+            {
+                cErr = ex.Message;
+            }
+
+            return rv;
+        }
     }
 }
