@@ -793,6 +793,10 @@ namespace CardManager4
                 Glob.cActive = true;
                 Glob.cManuallyClosed = false;
 
+                // Read before the tabs are rebuilt: under Mono adding the first page selects it, and
+                // tc_SelectedIndexChanged saves that as the default.
+                int defaultProfile = Conf.GetDefaultProfile();
+
                 // A profile tab is added only when its version is nonzero. The info tab is always
                 // index 0, the secure tab index 1 if present, and the common tab index 1 or 2.
                 // Example: a card with only the common profile gets the common tab at index 1.
@@ -817,7 +821,6 @@ namespace CardManager4
 
                 // The saved default (1 secure, 2 common) is used only if that tab exists on this
                 // card. Otherwise the info tab at index 0 is selected.
-                int defaultProfile = Conf.GetDefaultProfile();
                 int selectProfile = 0;
 
                 if ((defaultProfile == 1) && (sidx > 0))
