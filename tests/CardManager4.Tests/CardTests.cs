@@ -14,7 +14,7 @@ namespace CardManager4.Tests
     {
         static string Hex(byte[] b) => BitConverter.ToString(b).Replace("-", "");
 
-        public static void SelectTab(MainForm m, string page)
+        internal static void SelectTab(MainForm m, string page)
         {
             TabControl tc = Ctl<TabControl>(m, "tc");
             tc.SelectedIndex = tc.TabPages.IndexOf(Ctl<TabPage>(m, page));

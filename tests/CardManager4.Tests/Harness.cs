@@ -72,9 +72,12 @@ namespace CardManager4.Tests
                     MessageBoxButtons b = (MessageBoxButtons)Field(f, "msgbox_buttons");
                     f.DialogResult = (b == MessageBoxButtons.YesNo) ? Answer : DialogResult.OK;
                 }
-                else if (f.Modal && seen.Add(f))
+                else if (f.Modal && (OnDialog != null) && seen.Add(f))
                 {
-                    OnDialog?.Invoke(f);
+                    // Run from the message queue, not inside this tick, so that the timer goes on
+                    // answering the message boxes the dialog shows.
+                    Action<Form> script = OnDialog;
+                    f.BeginInvoke(script, f);
                 }
             }
         }
@@ -165,6 +168,22 @@ namespace CardManager4.Tests
         public static void Click(Form f, string handler) => Call(f, handler, f, EventArgs.Empty);
 
         public static void Type(Form f, string box, string text) => Ctl<TextBox>(f, box).Text = text;
+
+        /// <summary>
+        /// Runs a handler of the main window that opens a modal dialog, and plays the script on the
+        /// dialog once it shows; a dialog the script leaves open is closed after it.
+        /// </summary>
+        public void WithDialog(MainForm m, string handler, Action<Form> script)
+        {
+            OnDialog = f =>
+            {
+                for (int i = 0; i < 5; i++) Application.DoEvents();
+                script(f);
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            Click(m, handler);
+            OnDialog = null;
+        }
 
         /// <summary>Opens the main window as Program.Main does and lets it read the readers.</summary>
         public MainForm OpenMain()
