@@ -72,7 +72,14 @@ namespace CardManager4.Tests
                     MessageBoxButtons b = (MessageBoxButtons)Field(f, "msgbox_buttons");
                     f.DialogResult = (b == MessageBoxButtons.YesNo) ? Answer : DialogResult.OK;
                 }
-                else if (f.Modal && (OnDialog != null) && seen.Add(f))
+                else if (f.Modal && (OnDialog == null) && seen.Add(f))
+                {
+                    // A dialog no script waits for: closed, and recorded, so that the test fails
+                    // instead of hanging.
+                    Messages.Add("unexpected " + f.GetType().Name);
+                    f.BeginInvoke(new Action(f.Close));
+                }
+                else if (f.Modal && seen.Add(f))
                 {
                     // Run from the message queue, not inside this tick, so that the timer goes on
                     // answering the message boxes the dialog shows.
@@ -173,16 +180,27 @@ namespace CardManager4.Tests
         /// Runs a handler of the main window that opens a modal dialog, and plays the script on the
         /// dialog once it shows; a dialog the script leaves open is closed after it.
         /// </summary>
-        public void WithDialog(MainForm m, string handler, Action<Form> script)
+        public void WithDialog(MainForm m, string handler, Action<Form> script) => WithDialog(() => Click(m, handler), script);
+
+        public void WithDialog(Action open, Action<Form> script)
         {
+            Exception failed = null;
             OnDialog = f =>
             {
-                for (int i = 0; i < 5; i++) Application.DoEvents();
-                script(f);
+                try
+                {
+                    for (int i = 0; i < 5; i++) Application.DoEvents();
+                    script(f);
+                }
+                catch (Exception ex)
+                {
+                    failed = ex;
+                }
                 if (!f.IsDisposed && f.Visible) f.Close();
             };
-            Click(m, handler);
+            open();
             OnDialog = null;
+            if (failed != null) throw new Exception("In the dialog: " + failed.Message, failed);
         }
 
         /// <summary>Opens the main window as Program.Main does and lets it read the readers.</summary>
