@@ -553,14 +553,21 @@ int32_t pkcsImportPKCS12(const uint16_t *pin, const uint8_t *p12, int32_t p12Len
         else if ((derLen = i2d_X509(x, &der)) > MAX_CERTIFICATE_LEN) rv = fail(SP_NO_MORE_SPACE, "certificate too large");
         else if (find_cert(&c, der, derLen) >= 0) rv = fail(SP_ALREADY_EXISTS, "the certificate is already on the profile");
         else {
-            /* One new id for the key and its certificate: the SHA-1 of the key value. */
+            /* One new id for the key and its certificate, the SHA-1 of the key value; a key that
+             * is already there keeps its id and gets the certificate under it. */
+            int k = find_key(&c, value, len);
+            char keyId[2 * MAX_ATTRIBUTE_LEN + 1];
             SHA1(value, len, digest);
             char *id = bin2hex(digest, sizeof digest), *hex = bin2hex(value, len);
-            size_t vLen = strlen(id) + strlen(hex) + 32;
-            char *v = malloc(vLen);
-            snprintf(v, vLen, "%s %d %d %s", id, type, param, hex);
-            if (find_key(&c, value, len) < 0) add(&c, pkey(openApp, "key"), v);
-            add_cert(&c, id, der, derLen);
+            char *v = malloc(2 * MAX_PUBLIC_KEY_LEN + 80);
+            if (k < 0) {
+                snprintf(v, 2 * MAX_PUBLIC_KEY_LEN + 80, "%.40s %d %d %.1120s", id, type, param, hex);
+                add(&c, pkey(openApp, "key"), v);
+                snprintf(keyId, sizeof keyId, "%s", id);
+            } else {
+                snprintf(keyId, sizeof keyId, "%.*s", (int)strcspn(c.val[k], " "), c.val[k]);
+            }
+            add_cert(&c, keyId, der, derLen);
             free(v); free(hex); free(id);
         }
         OPENSSL_free(der);
