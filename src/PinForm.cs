@@ -74,7 +74,7 @@ namespace CardManager4
             // Without the second pair the form is shortened by its height.
             if (!second)
             {
-                int shift = tSec1.Top - tNew2.Top + tSec2.Top - tSec1.Top;
+                int shift = tSec2.Top - tNew2.Top;
                 lSecLen.Hide(); lSec1.Hide(); tSec1.Hide(); lSec2.Hide(); tSec2.Hide();
                 lPukWarning.Top -= shift;
                 bOk.Top -= shift;
