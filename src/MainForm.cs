@@ -33,6 +33,11 @@ namespace CardManager4
         /// card goes away. Every caller sets it just before ShowDialog and clears it right after.
         /// </summary>
         System.Windows.Forms.Form pinForm = null;
+        /// <summary>
+        /// Bounds of the profile pages' controls that are anchored right or bottom, each with its
+        /// parent's client size, as the designer placed them (see AnchorProfilePage).
+        /// </summary>
+        Dictionary<Control, KeyValuePair<Rectangle, Size>> designBounds = new Dictionary<Control, KeyValuePair<Rectangle, Size>>();
 
         /// <summary>
         /// Field order and types follow the native certificate view structure. The z fields only
@@ -96,6 +101,57 @@ namespace CardManager4
             this.sbShowCert.ForeColor = Glob.GetColor(1);
             this.cbRemoveCert.ForeColor = Glob.GetColor(1);
             this.cbShowCert.ForeColor = Glob.GetColor(1);
+            this.KeepDesignBounds(this.tpSecure);
+            this.KeepDesignBounds(this.tpCommon);
+        }
+
+        private void KeepDesignBounds(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if ((c.Anchor & (AnchorStyles.Right | AnchorStyles.Bottom)) != 0)
+                {
+                    this.designBounds[c] = new KeyValuePair<Rectangle, Size>(c.Bounds, parent.ClientSize);
+                }
+                this.KeepDesignBounds(c);
+            }
+        }
+
+        /// <summary>
+        /// Under Mono a page or panel takes the anchor distances of its children anew from their
+        /// bounds of the moment each time it is shown, hidden or moved to another parent, and it
+        /// lays out no hidden child. The profile panels, squeezed or left behind while the form had
+        /// the height of the info tab or of no card, would keep those sizes. Once the page has its
+        /// size, its controls are placed again from the designer bounds, parents first.
+        /// </summary>
+        private void AnchorProfilePage(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                KeyValuePair<Rectangle, Size> d;
+                if (this.designBounds.TryGetValue(c, out d))
+                {
+                    Rectangle b = d.Key;
+                    int dx = parent.ClientSize.Width - d.Value.Width;
+                    int dy = parent.ClientSize.Height - d.Value.Height;
+                    if ((c.Anchor & AnchorStyles.Right) != 0)
+                    {
+                        if ((c.Anchor & AnchorStyles.Left) != 0)
+                            b.Width += dx;
+                        else
+                            b.X += dx;
+                    }
+                    if ((c.Anchor & AnchorStyles.Bottom) != 0)
+                    {
+                        if ((c.Anchor & AnchorStyles.Top) != 0)
+                            b.Height += dy;
+                        else
+                            b.Y += dy;
+                    }
+                    c.Bounds = b;
+                }
+                this.AnchorProfilePage(c);
+            }
         }
 
         private void ssClose_ButtonClick(object sender, System.EventArgs e)
@@ -435,6 +491,11 @@ namespace CardManager4
                 // and emptied, and bReader_Click adds the pages again.
                 if(!tc.Visible)
                     tc.Show();
+
+                if (Glob.cApp == 1)
+                    this.AnchorProfilePage(this.tpSecure);
+                else if (Glob.cApp == 2)
+                    this.AnchorProfilePage(this.tpCommon);
             }
             else
             {
