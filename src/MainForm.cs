@@ -31,6 +31,10 @@ namespace CardManager4
         /// <summary>
         /// Holds whichever modal dialog is open so that tCardWatcher_Tick can close it when the
         /// card goes away. Every caller sets it just before ShowDialog and clears it right after.
+        /// Each dialog is disposed as soon as ShowDialog returns: under Mono a form left to the
+        /// garbage collector is disposed on the finalizer thread, and the message boxes a dialog
+        /// showed (owned by it) then lay out the closed dialog there, on images and buffers that
+        /// may already be finalized.
         /// </summary>
         System.Windows.Forms.Form pinForm = null;
         /// <summary>
@@ -1130,6 +1134,7 @@ namespace CardManager4
                     System.Windows.Forms.Form mf = new DelKeysForm(this.Icon);
                     pinForm = mf;
                     mf.ShowDialog();
+                    mf.Dispose();
                     pinForm = null;
                     this.RefreshForm();
                 }
@@ -1199,6 +1204,7 @@ namespace CardManager4
             System.Windows.Forms.Form mf = new InitForm(this.Icon);
             pinForm = mf;
             mf.ShowDialog();
+            mf.Dispose();
             pinForm = null;
             // The watcher may have closed the dialog and cleared the card while it was open, so
             // the profile is reopened only if a card is still active.
@@ -1217,6 +1223,7 @@ namespace CardManager4
 
             System.Windows.Forms.Form of = new OptionForm(this.Icon);
             of.ShowDialog();
+            of.Dispose();
             this.RefreshLanguage();
             this.RefreshForm();
             // The KSP option decides which provider secure-profile RSA certificates are registered
@@ -1232,12 +1239,14 @@ namespace CardManager4
         {
             System.Windows.Forms.Form hf = new Help2Form(this.Icon);
             hf.ShowDialog();
+            hf.Dispose();
         }
 
         private void ssAbout_ButtonClick(object sender, EventArgs e)
         {
             System.Windows.Forms.Form af = new AboutForm(this.Icon);
             af.ShowDialog();
+            af.Dispose();
         }
 
         private void sbChangePin_Click(object sender, System.EventArgs e)
@@ -1245,6 +1254,7 @@ namespace CardManager4
             System.Windows.Forms.Form mf = new PinForm(this.Icon, 1, false);
             pinForm = mf;
             mf.ShowDialog();
+            mf.Dispose();
             pinForm = null;
             this.RefreshForm();
         }
@@ -1266,6 +1276,7 @@ namespace CardManager4
             System.Windows.Forms.Form mf = new PinForm(this.Icon, 2, changePuk);
             pinForm = mf;
             mf.ShowDialog();
+            mf.Dispose();
             pinForm = null;
             this.RefreshForm();
         }
@@ -1286,6 +1297,7 @@ namespace CardManager4
             System.Windows.Forms.Form mf = new PinForm(this.Icon, 3, changePin);
             pinForm = mf;
             mf.ShowDialog();
+            mf.Dispose();
             pinForm = null;
             this.RefreshForm();
         }
@@ -1300,6 +1312,7 @@ namespace CardManager4
             System.Windows.Forms.Form imf = new ImpForm(this.Icon, isSecure);
             pinForm = imf;
             DialogResult dr = imf.ShowDialog();
+            imf.Dispose();
             pinForm = null;
 
             // After a successful import the profile is reopened so that aCerts includes the new
@@ -1338,6 +1351,7 @@ namespace CardManager4
             System.Windows.Forms.Form dcf = new DelCertForm(this.Icon, selectedindex);
             pinForm = dcf;
             DialogResult dr = dcf.ShowDialog();
+            dcf.Dispose();
             pinForm = null;
 
             if (dr == DialogResult.OK)
