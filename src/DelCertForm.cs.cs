@@ -122,12 +122,16 @@ lLastChance.Hide();}
 			// -1 means the call reported no PIN status, so the stored Glob.aPinStatus is kept.
 			int pinStatus = -1;
 			string errMsg = "";
+			// OK stays off while the card call runs, so that a press queued meanwhile and handled
+			// by DoEvents does not try the PIN again.
+			bOk.Enabled = false;
 			Cursor = Cursors.WaitCursor;
 			// Lets the wait cursor paint before the card call blocks the UI thread.
 			Application.DoEvents();
 			ret = NlibPkcs.DeleteCertificate(tPin.Text,Glob.aCerts[iCert].value,true,ref pinStatus,out errMsg);
 			Cursor = Cursors.Default;
 			Application.DoEvents();
+			bOk.Enabled = true;
 			if(pinStatus != -1)
 			{
 				Glob.aPinStatus = pinStatus;

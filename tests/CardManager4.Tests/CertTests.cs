@@ -150,9 +150,13 @@ namespace CardManager4.Tests
 
                 h.WithDialog(m, "sbRemoveCert_Click", f =>
                 {
+                    // A second press of OK waits in the queue while the first is handled: it must
+                    // not try the PIN again.
                     Type(f, "tPin", "9999");
+                    f.BeginInvoke(new Action(Ctl<Button>(f, "bOk").PerformClick));
                     Click(f, "bOk_Click");
                     Assert.Equal(Lang.pinForm_PinFailTxt[1], h.LastMessage);
+                    Assert.Equal("2", h.Get("2.pintries"));
                     Type(f, "tPin", "1111");
                     Click(f, "bOk_Click");
                 });
