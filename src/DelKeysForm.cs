@@ -82,6 +82,8 @@ namespace CardManager4
 			int ret = 0;
 			int pinStatus = -1;
 			string errMsg = "";
+			// OK stays off during the card calls, as in DelCertForm.
+			bOk.Enabled = false;
 			Cursor = Cursors.WaitCursor;
 			Application.DoEvents();
 			foreach (NlibPkcs.PKCSPublicKey key in Glob.aKeys)
@@ -104,6 +106,7 @@ namespace CardManager4
 			}
 			Cursor = Cursors.Default;
 			Application.DoEvents();
+			bOk.Enabled = true;
 			if (pinStatus != -1)
 			{
 				Glob.aPinStatus = pinStatus;

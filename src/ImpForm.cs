@@ -220,6 +220,9 @@ namespace CardManager4
 
                if (isP12 == true)  // plik pfx/p12
                {
+                  // OK stays off during the card call, so that a press queued meanwhile does not
+                  // try the PIN again.
+                  bOk.Enabled = false;
                   Cursor = Cursors.WaitCursor;
                   // Processing pending messages lets the wait cursor appear before the blocking
                   // card call. The matching call after the import restores the normal cursor.
@@ -229,6 +232,7 @@ namespace CardManager4
 
                   Cursor = Cursors.Default;
                   Application.DoEvents();
+                  bOk.Enabled = true;
                }
                else
                {                   // plik der
@@ -271,6 +275,7 @@ namespace CardManager4
                        return;
                    }
 
+                  bOk.Enabled = false;
                   Cursor = Cursors.WaitCursor;
                   Application.DoEvents();
 
@@ -278,6 +283,7 @@ namespace CardManager4
 
                   Cursor = Cursors.Default;
                   Application.DoEvents();
+                  bOk.Enabled = true;
                }
 
                // czy zmieniono liczbe prob pinu

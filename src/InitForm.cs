@@ -164,12 +164,16 @@ namespace CardManager4
             // -1 means InitToken reported no state for that code.
             int lPukStatus = -1;
             int lPinStatus = -1;
+            // OK stays off during the card call, so that a press queued meanwhile does not try
+            // the PUK again.
+            bOk.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
             // DoEvents lets the wait cursor appear before the blocking card call.
             Application.DoEvents();
             lRet = NlibPkcs.InitToken(tPuk1.Text, tPin1.Text, ref lPukStatus, ref lPinStatus, out lError);
             this.Cursor = Cursors.Default;
             Application.DoEvents();
+            bOk.Enabled = true;
             // Code states are stored only when a PUK state came back. A missing PIN state is then
             // stored as 0.
             if (lPukStatus != -1)

@@ -264,12 +264,16 @@ namespace CardManager4
         {
             int lStatus = -1;
             string lError;
+            // OK stays off during the card call, so that a press queued meanwhile does not try
+            // the code again.
+            bOk.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
             // DoEvents lets the wait cursor appear before the blocking card call.
             Application.DoEvents();
             int lRet = NlibPkcs.ChangePin(isPuk, oldCode, newCode, ref lStatus, out lError);
             this.Cursor = Cursors.Default;
             Application.DoEvents();
+            bOk.Enabled = true;
             if (lStatus != -1)
             {
                 if (isPuk)
@@ -287,11 +291,13 @@ namespace CardManager4
         {
             int lStatus = -1;
             string lError;
+            bOk.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
             Application.DoEvents();
             int lRet = NlibPkcs.ResetPin(puk, newPin, ref lStatus, out lError);
             this.Cursor = Cursors.Default;
             Application.DoEvents();
+            bOk.Enabled = true;
             if (lStatus != -1)
                 Glob.aPukStatus = lStatus;
             if (!checkResult(lRet, true, lStatus, "ResetPin", lError))

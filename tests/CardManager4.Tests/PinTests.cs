@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Xunit;
 using static CardManager4.Tests.Harness;
@@ -60,7 +61,13 @@ namespace CardManager4.Tests
                 Assert.Equal(Lang.pinForm_PinChangeOkTxt[1], h.LastMessage);
                 Assert.Equal("5555", h.Get("2.pin"));
 
-                h.WithDialog(m, "sbChangePin_Click", f => { Codes(f, "tOld", "9999", "tNew1", "4444", "tNew2", "4444"); Click(f, "bOk_Click"); });
+                // A second press of OK, queued while the first is handled, does not try the PIN again.
+                h.WithDialog(m, "sbChangePin_Click", f =>
+                {
+                    Codes(f, "tOld", "9999", "tNew1", "4444", "tNew2", "4444");
+                    f.BeginInvoke(new Action(Ctl<Button>(f, "bOk").PerformClick));
+                    Click(f, "bOk_Click");
+                });
                 Assert.Equal(Lang.pinForm_PinFailTxt[1], h.LastMessage);
                 Assert.Equal("2", h.Get("2.pintries"));
 
