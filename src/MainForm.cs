@@ -74,7 +74,7 @@ namespace CardManager4
         /// Declared with an IntPtr instead of a ref structure because the caller marshals the
         /// structure into unmanaged memory itself.
         /// </summary>
-        [DllImport("Cryptui", EntryPoint = "CryptUIDlgViewCertificateW", CharSet = CharSet.Unicode)]
+        [DllImport("Cryptui", EntryPoint = "CryptUIDlgViewCertificateW", CharSet = CharSet.Unicode, SetLastError = true)]
         static extern Int32 CryptUIDlgViewCertificateW(IntPtr pCertViewInfo, ref Int32 pfPropertiesChanged);
 
         [DllImport("kernel32", EntryPoint = "GetLastError")]
@@ -1406,9 +1406,10 @@ namespace CardManager4
                 Int32 pfPropertiesChanged = 0;
                 if (CryptUIDlgViewCertificateW(ptrOut, ref pfPropertiesChanged) == 0)
                 {
-                    int lastError = GetLastError();
+                    int lastError = Marshal.GetLastWin32Error();
                     if (lastError != 1223)  // user closed window with close botton, not an error
                     {
+                        Marshal.FreeHGlobal(ptrOut);
                         // The exception message carries the Win32 error number, which the catch
                         // appends after the error-code label.
                         throw new Exception(lastError.ToString());
