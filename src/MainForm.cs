@@ -1304,12 +1304,14 @@ namespace CardManager4
 
         private void sbStoreCert_Click(object sender, EventArgs e)
         {
-            bool isSecure = false;
+            // Only the common profile takes a key file (.p12, .pfx); the secure profile takes a
+            // certificate for a key already on the card.
+            bool allowKeyImport = false;
 
             if(Glob.cApp == 2)
-                isSecure = true;
+                allowKeyImport = true;
 
-            System.Windows.Forms.Form imf = new ImpForm(this.Icon, isSecure);
+            System.Windows.Forms.Form imf = new ImpForm(this.Icon, allowKeyImport);
             pinForm = imf;
             DialogResult dr = imf.ShowDialog();
             imf.Dispose();
