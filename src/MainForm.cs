@@ -77,9 +77,6 @@ namespace CardManager4
         [DllImport("Cryptui", EntryPoint = "CryptUIDlgViewCertificateW", CharSet = CharSet.Unicode, SetLastError = true)]
         static extern Int32 CryptUIDlgViewCertificateW(IntPtr pCertViewInfo, ref Int32 pfPropertiesChanged);
 
-        [DllImport("kernel32", EntryPoint = "GetLastError")]
-        static extern Int32 GetLastError();
-
         /// <summary>
         /// Each provider DLL exports RegisterCertificate, which takes the certificate id and its
         /// encoded bytes, each with its length. There is no return value, so a failure shows up

@@ -4,12 +4,6 @@
  */
 #include <stdint.h>
 
-static int32_t lastError;
-
-int32_t GetLastError(void) { return lastError; }
-
-void SetLastError(int32_t e) { lastError = e; }
-
 int32_t Wow64DisableWow64FsRedirection(void **oldValue) { *oldValue = 0; return 1; }
 
 int32_t Wow64RevertWow64FsRedirection(void *oldValue) { (void)oldValue; return 1; }
