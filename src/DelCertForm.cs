@@ -136,13 +136,12 @@ lLastChance.Hide();}
 			{
 				Glob.aPinStatus = pinStatus;
 			}
-			if(ret!=0)
+			if(ret!=NlibPkcs.SP_OK)
 			{
 				// error notify
 				string emsg = "";
-				// 524 is handled as a PIN failure: status 0 means the PIN is blocked, and 1 means
-				// one attempt remains.
-				if(ret==524)
+				// A wrong PIN: status 0 means the PIN is blocked, and 1 means one attempt remains.
+				if(ret==NlibPkcs.SP_AUTHENTICATION_FAIL)
 				{
 					if(pinStatus==0)
 					{

@@ -100,7 +100,7 @@ namespace CardManager4
 				if (!found)
 				{
 					ret = NlibPkcs.DeleteKey(tPin.Text, key.value, false, ref pinStatus, out errMsg);
-					if (ret != 0)
+					if (ret != NlibPkcs.SP_OK)
 						break;
 				}
 			}
@@ -111,10 +111,10 @@ namespace CardManager4
 			{
 				Glob.aPinStatus = pinStatus;
 			}
-			if (ret != 0)
+			if (ret != NlibPkcs.SP_OK)
 			{
 				string emsg = "";
-				if (ret == 524)
+				if (ret == NlibPkcs.SP_AUTHENTICATION_FAIL)
 				{
 					if (pinStatus == 0)
 					{

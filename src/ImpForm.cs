@@ -210,7 +210,7 @@ namespace CardManager4
 
                //  inicjalizacja
 
-               errCode = 547;
+               errCode = NlibPkcs.SP_CANCEL;
                // -1 means the card call reported no PIN status. Any other value replaces
                // Glob.aPinStatus below.
                PinStatus = -1;
@@ -293,12 +293,12 @@ namespace CardManager4
 
                // czy jakis blad
 
-               if (errCode != 0)     // cos nie tak
+               if (errCode != NlibPkcs.SP_OK)     // cos nie tak
                {
                  string s = "";
                  switch (errCode)
                    {
-                       case 524:      // zly pin lub karta zablokowana
+                       case NlibPkcs.SP_AUTHENTICATION_FAIL:      // zly pin lub karta zablokowana
                            // 0 means blocked, and 1 means one attempt is left.
                            if (PinStatus == 0)
                                s = Lang.pinForm_PinLockedTxt[Glob.conf.lid];      // 'Zly PIN, kod PUK lub karta zablokowane'
@@ -311,22 +311,22 @@ namespace CardManager4
                            tPin.Focus();
                            break;
 
-                       case 552:   // taki certyfikat juz istnieje na karcie
+                       case NlibPkcs.SP_ALREADY_EXISTS:   // taki certyfikat juz istnieje na karcie
                            s = Lang.impCertForm_certAlreadyExistTxt[Glob.conf.lid];     // 'Juz zapisano certyfikat z tej pary'
                            bCertBrowse.Focus();
                            break;
 
-                       case 551:    // brak klucza prywatnego
+                       case NlibPkcs.SP_NOT_FOUND:    // brak klucza prywatnego
                            s = Lang.impKCertForm_noPrivateKey[Glob.conf.lid];   // 'Brak zapisanego klucza dla tego certyfikatu'
                            bCertBrowse.Focus();
                            break;
 
-                       case 530:   // pamiec pelna
+                       case NlibPkcs.SP_NO_MORE_SPACE:   // pamiec pelna
                            s = Lang.impCertForm_cardMemoryTxt[Glob.conf.lid];    // 'Na karcie jest za malo miejsca'
                            bCertBrowse.Focus();
                            break;
 
-                       case 553:   // zle haslo p12
+                       case NlibPkcs.SP_PASSWORD_INVALID:   // zle haslo p12
                             s = Lang.impCertForm_pfxPasswordErrorTxt[Glob.conf.lid];   // 'Nieprawidlowe haslo lub plik zawiera zly certyfikat'
                             // The password box is visible only for key files, so focus moves there
                             // only in that case.
@@ -334,7 +334,7 @@ namespace CardManager4
                               tCertPass.Focus();
                             break;
 
-                       case 512:   // nieznany lub niewlasciwy format pliku
+                       case NlibPkcs.SP_BAD_PARAMETER:   // nieznany lub niewlasciwy format pliku
                             s = Lang.impCertForm_pfxFileErrorTxt[Glob.conf.lid];    // 'Nieznany format pliku'!
                             bCertBrowse.Focus();
                             break;

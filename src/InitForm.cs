@@ -186,7 +186,7 @@ namespace CardManager4
             }
             // After an error the dialog stays open only if no PUK state came back; otherwise it
             // closes after the message.
-            if (lRet != 0)
+            if (lRet != NlibPkcs.SP_OK)
             {
                 // The code is shown in hex; for example, a return of 48 appears as "30H".
                 string lMessage = Lang.mForm_CardAppErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid] + "[InitToken("+Glob.cApp.ToString()+"):" + lRet.ToString("X") + "H]";

@@ -651,7 +651,7 @@ namespace CardManager4
             string err;
             // The error code is shown in hex to match the other card error messages.
             int rv = NlibPcsc.ListReaders(out Glob.rNames, out err);
-            if (rv != 0)
+            if (rv != NlibPcsc.SP_OK)
             {
                 string es;
                 es = Lang.NlibError[Glob.conf.lid];
@@ -744,7 +744,7 @@ namespace CardManager4
                 string atr, err;
 
                 int rv = NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out atr, out err);
-                if (rv != 0)
+                if (rv != NlibPcsc.SP_OK)
                 {
                     string es;
                     es = Lang.mForm_CardErrorTxt[Glob.conf.lid];
@@ -757,8 +757,8 @@ namespace CardManager4
                     MessageBox.Show(es, Lang.appName[Glob.conf.lid], MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                     // After a failure cManuallyClosed is set so that the reader watcher does not
-                    // retry the same card every second. The no-card case (state 2) leaves it
-                    // unset, so inserting a card later still opens it automatically.
+                    // retry the same card every second. The no-card case (CARD_STATE_ABSENT) leaves
+                    // it unset, so inserting a card later still opens it automatically.
                     Glob.cManuallyClosed = true;
 
                     this.tReaderWatcher.Start();
@@ -767,15 +767,15 @@ namespace CardManager4
 
                 switch (readerState)
                 {
-                    case 1: 
+                    case NlibPcsc.CARD_STATE_PRESENT:
                         // The reader is remembered only when it holds a readable card.
                         Conf.SetLastReaderName(this.cReader.Text);
                         break;
-                    case 2:
+                    case NlibPcsc.CARD_STATE_ABSENT:
                         MessageBox.Show(Lang.mForm_NoCardInReaderTxt[Glob.conf.lid], Lang.appName[Glob.conf.lid], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.tReaderWatcher.Start();
                         return;
-                    case 3:
+                    case NlibPcsc.CARD_STATE_MUTE:
                         MessageBox.Show(Lang.mForm_CardResetErrorTxt[Glob.conf.lid], Lang.appName[Glob.conf.lid], MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         Glob.cManuallyClosed = true;
                         this.tReaderWatcher.Start();
@@ -787,7 +787,7 @@ namespace CardManager4
                         return;
                 }
 
-                // Card state 99 is refused here and skipped by the reader watcher, and its ATR is
+                // Card type 99 is refused here and skipped by the reader watcher, and its ATR is
                 // shown in the message.
                 if (cardState == 99)
                 {
@@ -822,7 +822,7 @@ namespace CardManager4
 
                 Application.DoEvents();
 
-                if (rv != 0)
+                if (rv != NlibPcsc.SP_OK)
                 {
                     string es;
                     es = Lang.mForm_CardErrorTxt[Glob.conf.lid];
@@ -840,8 +840,8 @@ namespace CardManager4
                     return;
                 }
 
-                // The card state returned by GetCard becomes the card type. tCardWatcher_Tick
-                // compares later reader states against it to notice a different card.
+                // The card type returned by GetCard is kept. tCardWatcher_Tick compares the type
+                // of later reader states against it to notice a different card.
                 Glob.cType = cardState;
                 Glob.cIntNr = cardIntNr;
                 Glob.cNr = cardNr;
@@ -972,7 +972,7 @@ namespace CardManager4
                         ref Glob.aPinStatus, ref Glob.aPukStatus, ref Glob.aMaxPinLen, ref Glob.aMinPinLen,
                         ref Glob.aRsaMinKeyLen, ref Glob.aRsaMaxKeyLen, ref Glob.aEcSupported, out err);
 
-                    if (rv != 0)
+                    if (rv != NlibPkcs.SP_OK)
                     {
                         Glob.aErrorText = Lang.mForm_CardAppErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid] + "[OpenApp(1):"
                                 + rv.ToString("X") + "H]";
@@ -980,7 +980,7 @@ namespace CardManager4
                     else if (Glob.aInitialized)
                     {
                         rv = NlibPkcs.ListCertificates(out Glob.aCerts, out err);
-                        if (rv != 0)
+                        if (rv != NlibPkcs.SP_OK)
                         {
                             Glob.aErrorText = Lang.mForm_CardAppErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid] + "[ListCertificates(1):" 
                                 + rv.ToString("X") + "H]";
@@ -988,7 +988,7 @@ namespace CardManager4
                         else
                         {
                             rv = NlibPkcs.ListPublicKeys(out Glob.aKeys, out err);
-                            if (rv != 0)
+                            if (rv != NlibPkcs.SP_OK)
                             {
                                 Glob.aErrorText = Lang.mForm_CardAppErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid] + "[ListPublicKeys(1):"
                                     + rv.ToString("X") + "H]";
@@ -1001,7 +1001,7 @@ namespace CardManager4
 
                     Application.DoEvents();
 
-                    if (rv == 0)
+                    if (rv == NlibPkcs.SP_OK)
                     {
                         Glob.aOpened = true;
                     }
@@ -1044,7 +1044,7 @@ namespace CardManager4
                         ref Glob.aPinStatus, ref Glob.aPukStatus, ref Glob.aMaxPinLen, ref Glob.aMinPinLen,
                         ref Glob.aRsaMinKeyLen, ref Glob.aRsaMaxKeyLen, ref Glob.aEcSupported, out err);
 
-                    if (rv != 0)
+                    if (rv != NlibPkcs.SP_OK)
                     {
                         Glob.aErrorText = Lang.mForm_CardAppErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid] + "[OpenApp(2):"
                                 + rv.ToString("X") + "H]";
@@ -1052,7 +1052,7 @@ namespace CardManager4
                     else if (Glob.aInitialized)
                     {
                         rv = NlibPkcs.ListCertificates(out Glob.aCerts, out err);
-                        if (rv != 0)
+                        if (rv != NlibPkcs.SP_OK)
                         {
                             Glob.aErrorText = Lang.mForm_CardAppErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid]
                                 + "[ListCertificates(2):" + rv.ToString("X") + "H]";
@@ -1060,7 +1060,7 @@ namespace CardManager4
                         else
                         {
                             rv = NlibPkcs.ListPublicKeys(out Glob.aKeys, out err);
-                            if (rv != 0)
+                            if (rv != NlibPkcs.SP_OK)
                             {
                                 Glob.aErrorText = Lang.mForm_CardAppErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid]
                                     + "[ListPublicKeys(2):" + rv.ToString("X") + "H]";
@@ -1099,7 +1099,7 @@ namespace CardManager4
 
                     Application.DoEvents();
 
-                    if (rv == 0)
+                    if (rv == NlibPkcs.SP_OK)
                     {
                         Glob.aOpened = true;
                     }
@@ -1158,9 +1158,10 @@ namespace CardManager4
             }
 
             // The session ends on any of three conditions: a failed state query, a reader state
-            // other than 1, or a card type that differs from the one stored when the card was
-            // read. In each case the open profile is closed before the card data is cleared.
-            if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out _, out _) != 0 || readerState != 1 || cardState != Glob.cType)
+            // other than CARD_STATE_PRESENT, or a card type that differs from the one stored when
+            // the card was read. In each case the open profile is closed before the card data is
+            // cleared.
+            if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out _, out _) != NlibPcsc.SP_OK || readerState != NlibPcsc.CARD_STATE_PRESENT || cardState != Glob.cType)
             {
                 this.tCardWatcher.Stop();
 
@@ -1680,10 +1681,10 @@ namespace CardManager4
                 int readerState = 0;
                 int cardState = 0;
 
-                // A reader qualifies when its state is 1 and its card state is not 99. These are
-                // the same values bReader_Click accepts without showing an error.
-                if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out _, out _) == 0
-                        && readerState == 1 && cardState != 99)
+                // A reader qualifies when its state is CARD_STATE_PRESENT and its card type is not
+                // 99. These are the same values bReader_Click accepts without showing an error.
+                if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out _, out _) == NlibPcsc.SP_OK
+                        && readerState == NlibPcsc.CARD_STATE_PRESENT && cardState != 99)
                 {
                     bReader_Click(this, EventArgs.Empty);
                     return;
@@ -1695,8 +1696,8 @@ namespace CardManager4
                     if (this.cReader.Items[i].ToString() == this.cReader.Text)
                         continue;
 
-                    if (NlibPcsc.GetReaderState(this.cReader.Items[i].ToString(), ref readerState, ref cardState, out _, out _) == 0
-                            && readerState == 1 && cardState != 99)
+                    if (NlibPcsc.GetReaderState(this.cReader.Items[i].ToString(), ref readerState, ref cardState, out _, out _) == NlibPcsc.SP_OK
+                            && readerState == NlibPcsc.CARD_STATE_PRESENT && cardState != 99)
                     {
                         // Selecting the reader first matters because bReader_Click reads its name
                         // from cReader.Text.

@@ -160,16 +160,16 @@ namespace CardManager4
         }
 
         /// <summary>
-        /// Answers a card call. A wrong code (524) names the code checked, PIN or PUK, with the
+        /// Answers a card call. A wrong code (SP_AUTHENTICATION_FAIL) names the code checked, PIN or PUK, with the
         /// tries left; once it is locked the dialog closes. Returns true on success.
         /// </summary>
         bool checkResult(int lRet, bool isPuk, int lStatus, string call, string lError)
         {
-            if (lRet == 0)
+            if (lRet == NlibPkcs.SP_OK)
                 return true;
 
             string lMessage;
-            if (lRet == 524)
+            if (lRet == NlibPkcs.SP_AUTHENTICATION_FAIL)
             {
                 if (lStatus == 0)
                 {
@@ -190,7 +190,7 @@ namespace CardManager4
             }
             MessageBox.Show(lMessage, Lang.appName[Glob.conf.lid], MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-            if ((lRet == 524) && (lStatus == 0))
+            if ((lRet == NlibPkcs.SP_AUTHENTICATION_FAIL) && (lStatus == 0))
             {
                 this.Close();
             }
