@@ -740,10 +740,10 @@ namespace CardManager4
                 }
 
                 int readerState = 0;
-                int cardState = 0;
+                int cardType = 0;
                 string atr, err;
 
-                int rv = NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out atr, out err);
+                int rv = NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardType, out atr, out err);
                 if (rv != NlibPcsc.SP_OK)
                 {
                     string es;
@@ -789,7 +789,7 @@ namespace CardManager4
 
                 // Card type 99 is refused here and skipped by the reader watcher, and its ATR is
                 // shown in the message.
-                if (cardState == 99)
+                if (cardType == 99)
                 {
                     MessageBox.Show(Lang.mForm_CardErrorTxt[Glob.conf.lid] + "\n\n" + Lang.mForm_ErrorCode[Glob.conf.lid] + "[ATR: " + atr + "]", Lang.appName[Glob.conf.lid], MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -814,7 +814,7 @@ namespace CardManager4
 
                 Application.DoEvents();
 
-                rv = NlibPcsc.GetCard(this.cReader.Text, ref cardState, out cardIntNr, out cardNr,
+                rv = NlibPcsc.GetCard(this.cReader.Text, ref cardType, out cardIntNr, out cardNr,
                     ref cardSver, ref cardCver, out err);
 
                 this.ssNotify.Visible = false;
@@ -842,7 +842,7 @@ namespace CardManager4
 
                 // The card type returned by GetCard is kept. tCardWatcher_Tick compares the type
                 // of later reader states against it to notice a different card.
-                Glob.cType = cardState;
+                Glob.cType = cardType;
                 Glob.cIntNr = cardIntNr;
                 Glob.cNr = cardNr;
                 Glob.cSVer = cardSver;                
@@ -1148,7 +1148,7 @@ namespace CardManager4
         private void tCardWatcher_Tick(object sender, EventArgs e)
         {
             int readerState = 0;
-            int cardState = 0;
+            int cardType = 0;
 
             if (!Glob.cActive)
             {
@@ -1161,7 +1161,7 @@ namespace CardManager4
             // other than CARD_STATE_PRESENT, or a card type that differs from the one stored when
             // the card was read. In each case the open profile is closed before the card data is
             // cleared.
-            if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out _, out _) != NlibPcsc.SP_OK || readerState != NlibPcsc.CARD_STATE_PRESENT || cardState != Glob.cType)
+            if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardType, out _, out _) != NlibPcsc.SP_OK || readerState != NlibPcsc.CARD_STATE_PRESENT || cardType != Glob.cType)
             {
                 this.tCardWatcher.Stop();
 
@@ -1679,12 +1679,12 @@ namespace CardManager4
             if ((!Glob.cManuallyClosed) && (Glob.rNames.Length > 0))
             {
                 int readerState = 0;
-                int cardState = 0;
+                int cardType = 0;
 
                 // A reader qualifies when its state is CARD_STATE_PRESENT and its card type is not
                 // 99. These are the same values bReader_Click accepts without showing an error.
-                if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardState, out _, out _) == NlibPcsc.SP_OK
-                        && readerState == NlibPcsc.CARD_STATE_PRESENT && cardState != 99)
+                if (NlibPcsc.GetReaderState(this.cReader.Text, ref readerState, ref cardType, out _, out _) == NlibPcsc.SP_OK
+                        && readerState == NlibPcsc.CARD_STATE_PRESENT && cardType != 99)
                 {
                     bReader_Click(this, EventArgs.Empty);
                     return;
@@ -1696,8 +1696,8 @@ namespace CardManager4
                     if (this.cReader.Items[i].ToString() == this.cReader.Text)
                         continue;
 
-                    if (NlibPcsc.GetReaderState(this.cReader.Items[i].ToString(), ref readerState, ref cardState, out _, out _) == NlibPcsc.SP_OK
-                            && readerState == NlibPcsc.CARD_STATE_PRESENT && cardState != 99)
+                    if (NlibPcsc.GetReaderState(this.cReader.Items[i].ToString(), ref readerState, ref cardType, out _, out _) == NlibPcsc.SP_OK
+                            && readerState == NlibPcsc.CARD_STATE_PRESENT && cardType != 99)
                     {
                         // Selecting the reader first matters because bReader_Click reads its name
                         // from cReader.Text.
