@@ -908,7 +908,7 @@ namespace CardManager4
         {
             int rv;
             string err = "";
-            bool ipsec_crt = false;
+            bool nakedKeys = false;
 
             // Any profile opened for the previous tab is closed and its data cleared before the
             // new tab is looked at, so at most one profile is ever open.
@@ -1069,7 +1069,7 @@ namespace CardManager4
                             {
                                 // Every public key must match the public key of at least one
                                 // certificate, compared byte for byte. The first key without a
-                                // match sets ipsec_crt and stops the search. Example: 3 keys and 2
+                                // match sets nakedKeys and stops the search. Example: 3 keys and 2
                                 // certificates always leave at least one key unmatched.
                                 for (int i = 0; i < Glob.aKeys.Count; i++)
                                 {
@@ -1086,7 +1086,7 @@ namespace CardManager4
 
                                     if (!found)
                                     {
-                                        ipsec_crt = true;
+                                        nakedKeys = true;
                                         break;
                                     }
                                 }
@@ -1123,7 +1123,7 @@ namespace CardManager4
 
             // The prompt comes after RefreshForm so the common profile is already drawn behind it.
             // No is the default button.
-            if (ipsec_crt && (Glob.cApp == 2))
+            if (nakedKeys && (Glob.cApp == 2))
             {
                 if(MessageBox.Show(Lang.mForm_NakedKeysDetectedTxt[Glob.conf.lid], Lang.appName[Glob.conf.lid],
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
