@@ -36,7 +36,7 @@ namespace CardManager4
         /// showed (owned by it) then lay out the closed dialog there, on images and buffers that
         /// may already be finalized.
         /// </summary>
-        System.Windows.Forms.Form pinForm = null;
+        System.Windows.Forms.Form openDialog = null;
         /// <summary>
         /// Bounds of the profile pages' controls that are anchored right or bottom, each with its
         /// parent's client size, as the designer placed them (see AnchorProfilePage).
@@ -1129,10 +1129,10 @@ namespace CardManager4
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {
                     System.Windows.Forms.Form mf = new DelKeysForm(this.Icon);
-                    pinForm = mf;
+                    openDialog = mf;
                     mf.ShowDialog();
                     mf.Dispose();
-                    pinForm = null;
+                    openDialog = null;
                     this.RefreshForm();
                 }
             }
@@ -1167,10 +1167,10 @@ namespace CardManager4
 
                 // A dialog still open on the removed card is closed first. The handler that opened
                 // it then resumes after its ShowDialog with Glob already cleared.
-                if (pinForm != null)
+                if (openDialog != null)
                 {
-                    pinForm.Close();
-                    pinForm = null;
+                    openDialog.Close();
+                    openDialog = null;
                 }
 
                 cAppInfoExtended = false;
@@ -1200,10 +1200,10 @@ namespace CardManager4
         private void tpsbInit_Click(object sender, EventArgs e)
         {
             System.Windows.Forms.Form mf = new InitForm(this.Icon);
-            pinForm = mf;
+            openDialog = mf;
             mf.ShowDialog();
             mf.Dispose();
-            pinForm = null;
+            openDialog = null;
             // The watcher may have closed the dialog and cleared the card while it was open, so
             // the profile is reopened only if a card is still active.
             if (Glob.cActive)
@@ -1250,10 +1250,10 @@ namespace CardManager4
         private void sbChangePin_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Form mf = new PinForm(this.Icon, 1, false);
-            pinForm = mf;
+            openDialog = mf;
             mf.ShowDialog();
             mf.Dispose();
-            pinForm = null;
+            openDialog = null;
             this.RefreshForm();
         }
 
@@ -1272,10 +1272,10 @@ namespace CardManager4
             }
 
             System.Windows.Forms.Form mf = new PinForm(this.Icon, 2, changePuk);
-            pinForm = mf;
+            openDialog = mf;
             mf.ShowDialog();
             mf.Dispose();
-            pinForm = null;
+            openDialog = null;
             this.RefreshForm();
         }
 
@@ -1293,10 +1293,10 @@ namespace CardManager4
             }
 
             System.Windows.Forms.Form mf = new PinForm(this.Icon, 3, changePin);
-            pinForm = mf;
+            openDialog = mf;
             mf.ShowDialog();
             mf.Dispose();
-            pinForm = null;
+            openDialog = null;
             this.RefreshForm();
         }
 
@@ -1310,10 +1310,10 @@ namespace CardManager4
                 allowKeyImport = true;
 
             System.Windows.Forms.Form imf = new ImpForm(this.Icon, allowKeyImport);
-            pinForm = imf;
+            openDialog = imf;
             DialogResult dr = imf.ShowDialog();
             imf.Dispose();
-            pinForm = null;
+            openDialog = null;
 
             // After a successful import the profile is reopened so that aCerts includes the new
             // certificate. That list is then registered silently.
@@ -1349,10 +1349,10 @@ namespace CardManager4
             }
 
             System.Windows.Forms.Form dcf = new DelCertForm(this.Icon, selectedindex);
-            pinForm = dcf;
+            openDialog = dcf;
             DialogResult dr = dcf.ShowDialog();
             dcf.Dispose();
-            pinForm = null;
+            openDialog = null;
 
             if (dr == DialogResult.OK)
             {
