@@ -76,7 +76,7 @@ namespace CardManager4
         /// </summary>
         private void AboutForm_Shown(object sender, EventArgs e)
         {
-            string sysdir, exedir, s;
+            string appDir, filePath, s;
             IntPtr oldvalue = IntPtr.Zero;
 
             // Texts are set on Shown rather than in the constructor, so they follow the language
@@ -89,14 +89,14 @@ namespace CardManager4
             lvVersions.Items.Clear();
 
             // katalog z plikami zawierajacymi informacje o wersjach
-            sysdir = "";
+            appDir = "";
             // CodeBase is a file URI, so it goes through Uri.LocalPath to become a plain directory
             // path. If that fails, the method returns with the list empty. This happens before
             // redirection is touched, so no revert is needed.
             try 
             {
                 Uri codebase = new Uri(Assembly.GetExecutingAssembly().CodeBase); // pobieramy katalog aplikacji
-                sysdir = Path.GetDirectoryName(codebase.LocalPath);
+                appDir = Path.GetDirectoryName(codebase.LocalPath);
             }
             catch
             {
@@ -105,7 +105,7 @@ namespace CardManager4
             // podstawowe informacje o samej sobie
             try
             {
-                // The application's own row comes first and does not depend on sysdir. A failure
+                // The application's own row comes first and does not depend on appDir. A failure
                 // here skips only this row.
                 s = Path.GetFileName(Assembly.GetExecutingAssembly().Location);
                 lvVersions.Items.Add(new ListViewItem(new string[] { s, getFileVersion(Assembly.GetExecutingAssembly().Location, true) }));
@@ -115,41 +115,41 @@ namespace CardManager4
             }
 
             // informacje o podstawowych plikach samej aplikacji
-            exedir = sysdir + Path.DirectorySeparatorChar + "cryptoMinevelScanner.exe";
+            filePath = appDir + Path.DirectorySeparatorChar + "cryptoMinevelScanner.exe";
             // Companion programs are looked up next to the executable. A file that is absent
             // produces no row at all, not a row with the no-version text.
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[]{Path.GetFileName(exedir), getFileVersion(exedir, true)}));
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[]{Path.GetFileName(filePath), getFileVersion(filePath, true)}));
             // Each companion file is checked independently, so any subset of them may appear.
-            exedir = sysdir + Path.DirectorySeparatorChar + "proMinevelDiagnostic.exe";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = sysdir + Path.DirectorySeparatorChar + "MinevelCardService.exe";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
+            filePath = appDir + Path.DirectorySeparatorChar + "proMinevelDiagnostic.exe";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = appDir + Path.DirectorySeparatorChar + "MinevelCardService.exe";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
             // informacje o sterownikach
             if (Environment.Is64BitOperatingSystem)
             {
                 // Card libraries are looked up in the Windows system folder, not the application
                 // folder. On a 64-bit system this first pass runs with redirection still active.
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3CSP.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3PKCS.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3md.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto35md.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto36md.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3CSP.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3PKCS.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3md.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto35md.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto36md.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
 
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3CSP.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3KSP.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS32.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoUniPKCS.dll";
-                if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3CSP.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3KSP.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS32.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoUniPKCS.dll";
+                if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
 
                 // Header row with an empty version column. It separates the 32-bit rows listed
                 // above from the rows added after redirection is disabled.
@@ -164,37 +164,37 @@ namespace CardManager4
             }
             // This list runs on every system. On 64-bit Windows it runs with redirection disabled,
             // and on 32-bit Windows it is the only pass.
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3CSP.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3PKCS.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3md.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto35md.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto36md.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3CSP.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3PKCS.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto3md.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto35md.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "crypto36md.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
 
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3CSP.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3KSP.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3CSP.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3KSP.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
             if (Environment.Is64BitOperatingSystem)
             {
                 // With redirection off on a 64-bit system, the native System32 holds the 64-bit
                 // PKCS library name. On a 32-bit system there is no redirection, and the 32-bit
                 // name is checked in the same folder.
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS64.dll";
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS64.dll";
             }
             else
             {
-                exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS32.dll";
+                filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoMinevel3PKCS32.dll";
             }
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
-            exedir = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoUniPKCS.dll";
-            if (File.Exists(exedir)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(exedir), getFileVersion(exedir, true) }));
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
+            filePath = Environment.GetFolderPath(Environment.SpecialFolder.System) + Path.DirectorySeparatorChar + "cryptoUniPKCS.dll";
+            if (File.Exists(filePath)) lvVersions.Items.Add(new ListViewItem(new string[] { Path.GetFileName(filePath), getFileVersion(filePath, true) }));
             if (Environment.Is64BitOperatingSystem)
             {
                 // Re-enables redirection with the value saved by the disable call. The condition
