@@ -386,26 +386,22 @@ namespace CardManager4
         {
             // These handlers are shared by bCancel and bCertBrowse, so they colour the sender
             // rather than a fixed button.
-            Button row = sender as Button;
-            row.ForeColor = Glob.GetColor(3);
+            (sender as Button).ForeColor = Glob.GetColor(3);
         }
 
         private void bCancel_MouseEnter(object sender, EventArgs e)
         {
-            Button row = sender as Button;
-            row.ForeColor = Glob.GetColor(2);
+            (sender as Button).ForeColor = Glob.GetColor(2);
         }
 
         private void bCancel_MouseLeave(object sender, EventArgs e)
         {
-            Button row = sender as Button;
-            row.ForeColor = Glob.GetColor(1); // biemy pierwszy kolor z palety
+            (sender as Button).ForeColor = Glob.GetColor(1); // biemy pierwszy kolor z palety
         }
 
         private void bCancel_MouseUp(object sender, MouseEventArgs e)
         {
-            Button c = sender as Button;
-            c.ForeColor = Glob.GetColor(1);
+            (sender as Button).ForeColor = Glob.GetColor(1);
         }
 
         private void ImpForm_KeyPress(object sender, KeyPressEventArgs e)

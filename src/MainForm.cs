@@ -1540,50 +1540,42 @@ namespace CardManager4
         /// </summary>
         private void _linkButtonMouseDown(object sender, MouseEventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(3);
+            (sender as Button).ForeColor = Glob.GetColor(3);
         }
 
         private void _linkButtonMouseEnter(object sender, EventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(2);
+            (sender as Button).ForeColor = Glob.GetColor(2);
         }
 
         private void _linkButtonMouseLeave(object sender, EventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(1);
+            (sender as Button).ForeColor = Glob.GetColor(1);
         }
 
         private void _linkButtonMouseUp(object sender, MouseEventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(1);
+            (sender as Button).ForeColor = Glob.GetColor(1);
         }
 
         private void ssClose_MouseEnter(object sender, EventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(2);
+            (sender as Button).ForeColor = Glob.GetColor(2);
         }
 
         private void ssClose_MouseLeave(object sender, EventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(1);
+            (sender as Button).ForeColor = Glob.GetColor(1);
         }
 
         private void ssClose_MouseDown(object sender, MouseEventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(3);
+            (sender as Button).ForeColor = Glob.GetColor(3);
         }
 
         private void ssClose_MouseUp(object sender, MouseEventArgs e)
         {
-            Button linkButton = (sender as Button);
-            linkButton.ForeColor = Glob.GetColor(1);
+            (sender as Button).ForeColor = Glob.GetColor(1);
         }
 
         private void svCertList_DoubleClick(object sender, EventArgs e)
