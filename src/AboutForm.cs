@@ -220,9 +220,9 @@ namespace CardManager4
 
         private void AboutForm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 27 is the Escape character. KeyPreview is set on the form, so Escape closes the
-            // dialog even while a child control has focus.
-            if (e.KeyChar == 27)
+            // KeyPreview is set on the form, so Escape closes the dialog even while a child control
+            // has focus.
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }

@@ -218,7 +218,7 @@ lLastChance.Hide();}
 		void DelCertForm_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			// Works from any control because KeyPreview is set.
-			if (e.KeyChar == (char)27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				Close();
 			}

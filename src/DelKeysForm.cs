@@ -186,7 +186,7 @@ namespace CardManager4
 
 		void DelKeysForm_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				Close();
 			}

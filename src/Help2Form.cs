@@ -57,7 +57,7 @@ namespace CardManager4
         private void Help2Form_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is set, so Escape closes the window from any control.
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }

@@ -60,7 +60,7 @@ namespace CardManager4
 
         private void tPuk1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tPuk2.Focus();
             }
@@ -68,7 +68,7 @@ namespace CardManager4
 
         private void tPuk2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tPin1.Focus();
             }
@@ -76,7 +76,7 @@ namespace CardManager4
 
         private void tPin1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 tPin2.Focus();
             }
@@ -84,7 +84,7 @@ namespace CardManager4
 
         private void tPin2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 bOk.Focus();
             }
@@ -222,7 +222,7 @@ namespace CardManager4
         private void InitForm_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Escape closes the dialog from any field, because KeyPreview is on.
-            if (e.KeyChar == (Char)27)
+            if (e.KeyChar == (char)Keys.Escape)
                 this.Close();
         }
 

@@ -115,7 +115,7 @@ namespace CardManager4
         /// </summary>
         private void tCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (Char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.SelectNextControl((Control)sender, true, true, false, false);
             }
@@ -329,7 +329,7 @@ namespace CardManager4
         private void PinForm_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Escape closes the dialog from any field, because KeyPreview is on.
-            if (e.KeyChar == (Char)27)
+            if (e.KeyChar == (char)Keys.Escape)
                 this.Close();
         }
     }
