@@ -177,7 +177,7 @@ namespace CardManager4
             Conf.SetScannerConfig(bCheckCertOnReg, bCheckCertOnRegWarning, bSetLaunchSettingsOnInit);
 
 
-            bool bCspDriverUninstallRequired = false;
+            bool driverSwitched = false;
 
             // The driver is switched only when the chosen radio button differs from the state read
             // at Shown, so pressing OK without changing the driver never touches the registration.
@@ -186,9 +186,9 @@ namespace CardManager4
                 bool permissionDenied = false;
                 // A true result means the switch succeeded. The snapshot is flipped so it matches
                 // the new registration.
-                bCspDriverUninstallRequired = Conf.SetStarcos3Minidriver(!minidriverEnabled, ref permissionDenied);
+                driverSwitched = Conf.SetStarcos3Minidriver(!minidriverEnabled, ref permissionDenied);
 
-                if (bCspDriverUninstallRequired)
+                if (driverSwitched)
                 {
                     minidriverEnabled = !minidriverEnabled;
                 }
@@ -203,7 +203,7 @@ namespace CardManager4
             }
 
             // A restart message appears only after a successful driver switch.
-            if (bCspDriverUninstallRequired) MessageBox.Show(Lang.optionsForm_restartRequired[Glob.conf.lid], Lang.appName[Glob.conf.lid], MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (driverSwitched) MessageBox.Show(Lang.optionsForm_restartRequired[Glob.conf.lid], Lang.appName[Glob.conf.lid], MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Close();
         }
 
