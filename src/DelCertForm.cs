@@ -75,11 +75,13 @@ namespace CardManager4
 		{
 			// Status 1 is the last remaining attempt, as in the bOk_Click message.
 			if(Glob.aPinStatus==1)
-{
-lLastChance.Show();}
-else
-{
-lLastChance.Hide();}
+			{
+				lLastChance.Show();
+			}
+			else
+			{
+				lLastChance.Hide();
+			}
 		}
 		
 		void DelCertForm_Shown(object sender, EventArgs e)
