@@ -160,8 +160,9 @@ namespace CardManager4
         }
 
         /// <summary>
-        /// Answers a card call. A wrong code (SP_AUTHENTICATION_FAIL) names the code checked, PIN or PUK, with the
-        /// tries left; once it is locked the dialog closes. Returns true on success.
+        /// Answers a card call. A wrong code (SP_AUTHENTICATION_FAIL) names the code checked, PIN
+        /// or PUK, with the tries left; once it is locked the dialog closes. Returns true on
+        /// success.
         /// </summary>
         bool checkResult(int lRet, bool isPuk, int lStatus, string call, string lError)
         {
